@@ -53,7 +53,7 @@ public class Host
             if (rb != null)
             {
                 Vector3 p = o.transform.position;
-                o.transform.position = new Vector3(p.x + rb.velocity.x * 0.1f, p.y + rb.velocity.y * 0.1f, 0);
+                o.transform.position = new Vector3(p.x + rb.velocity.x * 0.1f, p.y + rb.velocity.y * 0.1f, p.z);
             }
         }
         float x = ball.transform.position.x;
