@@ -7,7 +7,7 @@ public class CPU : MonoBehaviour
     float Vel;
     public Vector3 startP;
     public Transform ball;
-    Vector3 moveToP;
+    Vector3 moveDir;
     // Start is called before the first frame update
     void Start()
     {
@@ -28,9 +28,9 @@ public class CPU : MonoBehaviour
     {
         // Normalized direction means the CPU moves at full speed on both axes regardless of
         // distance to the ball.
-        moveToP = (ball.transform.position - transform.position).normalized;
+        moveDir = (ball.transform.position - transform.position).normalized;
 
-        rb.velocity = new Vector2(moveToP.x, moveToP.y) * speed;
+        rb.velocity = new Vector2(moveDir.x, moveDir.y) * speed;
 
     }
 
