@@ -28,7 +28,7 @@ public class CPU : MonoBehaviour
     {
         // Normalized direction means the CPU moves at full speed on both axes regardless of
         // distance to the ball.
-        moveDir = (ball.transform.position - transform.position).normalized;
+        moveDir = (ball.position - transform.position).normalized;
 
         rb.velocity = new Vector2(moveDir.x, moveDir.y) * speed;
 
